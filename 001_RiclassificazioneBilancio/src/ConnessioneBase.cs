@@ -1,0 +1,7 @@
+namespace RiclassificazioneBilancio.Moduli
+{
+    public static class ConnessioneBase
+    {
+        public static string nomeConnessioneDB = string.Empty;
+    }
+}

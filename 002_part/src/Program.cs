@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+
+namespace SKeyLicenzaRiclassificazioneBilancio
+{
+    static class Program
+    {
+        /// <summary>
+        /// Punto di ingresso principale dell'applicazione.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+        }
+    }
+}
