@@ -13,6 +13,7 @@ namespace SKeyLicenzaRiclassificazioneBilancio
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new RiclassificazioneBilancio.Form.FrmStart());
         }
     }
 }
