@@ -125,7 +125,7 @@ namespace RiclassificazioneBilancio.Form
             {
                 Application.DoEvents();
             }
-            if (!registrazione.PresenzaLicenza()) Application.Exit();
+            if (!registrazione.PresenzaLicenza()) Environment.Exit(0);
             registrazione = null;
         }
 

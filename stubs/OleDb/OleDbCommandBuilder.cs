@@ -1,0 +1,109 @@
+// Stands in for the Access (Jet/ACE) database engine behind System.Data.OleDb (Mono's own OleDb throws
+// NotImplementedException): the command builder writes the INSERT, UPDATE and DELETE commands of its adapter
+// for SQLite (Mono.Data.Sqlite), from the table that the adapter's SELECT reads and from that table's primary
+// key as the database holds it. Columns are matched by name in any case, so the DataTable may hold them in
+// another order, hold only some of them, or be built in memory and never filled.
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace System.Data.OleDb
+{
+    public sealed class OleDbCommandBuilder : Component
+    {
+        private OleDbCommand insert, update, delete; // the commands written last, replaced at each Update
+
+        public OleDbCommandBuilder() { }
+        public OleDbCommandBuilder(OleDbDataAdapter adapter) { DataAdapter = adapter; }
+
+        private OleDbDataAdapter adapter;
+        public OleDbDataAdapter DataAdapter
+        {
+            get => adapter;
+            set
+            {
+                if (adapter != null && adapter.Builder == this) adapter.Builder = null;
+                adapter = value;
+                if (adapter != null) adapter.Builder = this;
+            }
+        }
+
+        private sealed class DbColumn { public string Name; public int Key; public DataColumn Column; }
+
+        /// <summary>Writes the adapter's INSERT, UPDATE and DELETE for the rows of this DataTable (those the code
+        /// has not set itself): INSERT and UPDATE carry every column the table shares with the database table,
+        /// UPDATE and DELETE find the row by the original values of the primary key.</summary>
+        internal void WriteCommands(DataTable dataTable)
+        {
+            OleDbCommand select = adapter.SelectCommand;
+            if (select?.Connection == null)
+                throw new InvalidOperationException("Il comando SELECT dell'adapter non ha una connessione.");
+            Match from = Regex.Match(select.CommandText ?? "", @"\bFROM\s+(\[[^\]]+\]|\w+)", RegexOptions.IgnoreCase);
+            if (!from.Success)
+                throw new InvalidOperationException("Impossibile ricavare la tabella dal comando SELECT: " + select.CommandText);
+            string table = from.Groups[1].Value.Trim('[', ']');
+
+            var columns = new List<DbColumn>();
+            OleDbConnection connection = select.Connection;
+            bool opened = connection.State != ConnectionState.Open;
+            if (opened) connection.Open();
+            try
+            {
+                using (var info = new OleDbCommand("PRAGMA table_info('" + table.Replace("'", "''") + "')", connection))
+                using (OleDbDataReader reader = info.ExecuteReader())
+                    while (reader.Read())
+                    {
+                        string name = reader["name"].ToString();
+                        columns.Add(new DbColumn
+                        {
+                            Name = name,
+                            Key = Convert.ToInt32(reader["pk"]),
+                            Column = dataTable.Columns.Cast<DataColumn>().FirstOrDefault(c => c.ColumnName == name)
+                                  ?? dataTable.Columns.Cast<DataColumn>().FirstOrDefault(c => string.Equals(c.ColumnName, name, StringComparison.OrdinalIgnoreCase)),
+                        });
+                    }
+            }
+            finally
+            {
+                if (opened) connection.Close();
+            }
+            if (columns.Count == 0)
+                throw new InvalidOperationException("La tabella '" + table + "' non esiste nel database.");
+
+            List<DbColumn> shared = columns.Where(c => c.Column != null).ToList();
+            List<DbColumn> key = columns.Where(c => c.Key > 0).OrderBy(c => c.Key).ToList();
+            if (key.Count == 0) // no key in the database: the DataTable's key, else every shared column
+                key = shared.Where(c => dataTable.PrimaryKey.Contains(c.Column)).ToList();
+            bool wholeRow = key.Count == 0;
+            if (wholeRow) key = shared;
+            DbColumn missing = key.FirstOrDefault(c => c.Column == null);
+            if (missing != null)
+                throw new InvalidOperationException("Manca la colonna chiave '" + missing.Name + "' della tabella '" + table + "'.");
+
+            string q(DbColumn c) => "[" + c.Name + "]";
+            string where = " WHERE " + string.Join(" AND ", key.Select(c => q(c) + (wholeRow ? " IS ?" : " = ?")));
+
+            insert = Write(adapter.InsertCommand, insert, c => adapter.InsertCommand = c, connection,
+                "INSERT INTO [" + table + "] (" + string.Join(", ", shared.Select(q)) + ") VALUES (" + string.Join(", ", shared.Select(c => "?")) + ")",
+                shared.Select(c => (c.Column, DataRowVersion.Current)));
+            update = Write(adapter.UpdateCommand, update, c => adapter.UpdateCommand = c, connection,
+                "UPDATE [" + table + "] SET " + string.Join(", ", shared.Select(c => q(c) + " = ?")) + where,
+                shared.Select(c => (c.Column, DataRowVersion.Current)).Concat(key.Select(c => (c.Column, DataRowVersion.Original))));
+            delete = Write(adapter.DeleteCommand, delete, c => adapter.DeleteCommand = c, connection,
+                "DELETE FROM [" + table + "]" + where,
+                key.Select(c => (c.Column, DataRowVersion.Original)));
+        }
+
+        private static OleDbCommand Write(OleDbCommand current, OleDbCommand written, Action<OleDbCommand> set, OleDbConnection connection,
+            string sql, IEnumerable<(DataColumn Column, DataRowVersion Version)> parameters)
+        {
+            if (current != null && current != written) return written; // the code's own command stays
+            var command = new OleDbCommand(sql, connection) { UpdatedRowSource = UpdateRowSource.None };
+            foreach (var (column, version) in parameters)
+                command.Parameters.Add(new OleDbParameter { ParameterName = "?", SourceColumn = column.ColumnName, SourceVersion = version });
+            set(command);
+            return command;
+        }
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using RiclassificazioneBilancio.Moduli;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RiclassificazioneBilancioTests
+{
+    /// <summary>Un archivio nuovo, creato da schema.sql, a cui punta ConnessioneBase.</summary>
+    public class Archivio : IDisposable
+    {
+        public readonly string Cartella = Path.Combine(Path.GetTempPath(), "rb-test-" + Guid.NewGuid().ToString("N"));
+        public readonly string File;
+
+        public Archivio()
+        {
+            Directory.CreateDirectory(Cartella);
+            File = Path.Combine(Cartella, "ArchRiclBil.mdb");
+            Esegui(System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")));
+            ConnessioneBase.nomeConnessioneDB = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + File + ";Jet OLEDB:Database Password=x;";
+        }
+
+        public void Esegui(string sql)
+        {
+            using (var conn = new SqliteConnection("Data Source=" + File))
+            using (var cmd = new SqliteCommand(sql, conn))
+            {
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        public List<object[]> Righe(string sql)
+        {
+            var righe = new List<object[]>();
+            using (var conn = new SqliteConnection("Data Source=" + File))
+            using (var cmd = new SqliteCommand(sql, conn))
+            {
+                conn.Open();
+                using (var r = cmd.ExecuteReader())
+                    while (r.Read())
+                    {
+                        var valori = new object[r.FieldCount];
+                        r.GetValues(valori);
+                        righe.Add(valori);
+                    }
+            }
+            return righe;
+        }
+
+        public string Testo(string sql) => string.Join("|", Righe(sql).Select(r => string.Join(";", r)));
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            try { Directory.Delete(Cartella, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// Risponde dalle finestre del programma con un timer, come farebbe l'utente: ai messaggi con il
+    /// DialogResult in coda (OK se la coda non ne ha), alle finestre dei file con il percorso in coda,
+    /// alle altre finestre modali con l'azione in coda.
+    /// </summary>
+    public sealed class Dialoghi : IDisposable
+    {
+        private readonly Queue<object> risposte;
+        private readonly Timer timer = new Timer { Interval = 100 };
+        public readonly List<string> Messaggi = new List<string>();
+
+        public Dialoghi(params object[] risposte)
+        {
+            this.risposte = new Queue<object>(risposte);
+            timer.Tick += (s, e) => Rispondi();
+            timer.Start();
+        }
+
+        private void Rispondi()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+            {
+                object risposta = risposte.Count > 0 ? risposte.Peek() : null;
+                string tipo = f.GetType().Name;
+                if (tipo == "MessageBoxForm")
+                {
+                    Messaggi.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    if (risposta is DialogResult) risposte.Dequeue();
+                    f.DialogResult = risposta is DialogResult esito ? esito : DialogResult.OK;
+                }
+                else if (tipo == "DialogForm" && risposta is string percorso)
+                {
+                    risposte.Dequeue();
+                    var controlli = Tutti(f).ToList();
+                    controlli.First(c => c.GetType() == typeof(ComboBox)).Text = percorso;
+                    ((Button)controlli.First(c => c is Button && (c.Text == "Save" || c.Text == "Open"))).PerformClick();
+                }
+                else if (risposta is Action<Form> azione)
+                {
+                    risposte.Dequeue();
+                    azione(f);
+                }
+            }
+        }
+
+        private static IEnumerable<Control> Tutti(Control c)
+        {
+            foreach (Control figlio in c.Controls)
+            {
+                yield return figlio;
+                foreach (Control x in Tutti(figlio)) yield return x;
+            }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
+    /// <summary>Accesso ai campi e ai gestori privati delle maschere, come li usa il designer.</summary>
+    public static class Maschera
+    {
+        private const BindingFlags Tutti = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        public static T Campo<T>(object form, string nome) => (T)form.GetType().GetField(nome, Tutti).GetValue(form);
+
+        public static void Clic(object form, string gestore)
+        {
+            form.GetType().GetMethod(gestore, Tutti).Invoke(form, new object[] { null, null });
+            Application.DoEvents();
+        }
+
+        public static T Apri<T>() where T : Form, new()
+        {
+            T form = new T();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+    }
+}
