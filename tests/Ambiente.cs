@@ -97,7 +97,7 @@ namespace RiclassificazioneBilancioTests
                 {
                     risposte.Dequeue();
                     var controlli = Tutti(f).ToList();
-                    controlli.First(c => c.GetType() == typeof(ComboBox)).Text = percorso;
+                    controlli.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = percorso;
                     ((Button)controlli.First(c => c is Button && (c.Text == "Save" || c.Text == "Open"))).PerformClick();
                 }
                 else if (risposta is Action<Form> azione)
@@ -142,6 +142,57 @@ namespace RiclassificazioneBilancioTests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+    }
+}
+
+namespace RiclassificazioneBilancioTests
+{
+    using DevExpress.XtraBars;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraGrid;
+
+    /// <summary>I gesti dell'utente sulle maschere: voci del ribbon, pulsanti, combo, righe delle griglie, campi.</summary>
+    public static class Utente
+    {
+        public static void Clic(Form form, string nome)
+        {
+            object comando = Maschera.Campo<object>(form, nome);
+            if (comando is BarItem voce) voce.PerformClick();
+            else ((Button)comando).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static void Scegli(Form form, string combo, object valore)
+        {
+            Maschera.Campo<ImageComboBoxEdit>(form, combo).EditValue = valore;
+            Application.DoEvents();
+        }
+
+        public static void Scrivi(Form form, string campo, string testo)
+        {
+            Maschera.Campo<Control>(form, campo).Text = testo;
+        }
+
+        public static string Leggi(Form form, string campo) => Maschera.Campo<Control>(form, campo).Text;
+
+        /// <summary>Clic sulla riga (handle) della griglia principale del GridControl.</summary>
+        public static void Riga(Form form, string griglia, int riga)
+        {
+            var tabella = Tabella(Maschera.Campo<GridControl>(form, griglia));
+            tabella.CurrentCell = tabella.Rows[riga].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Application.DoEvents();
+        }
+
+        public static DataGridView Tabella(Control griglia) => (DataGridView)Tutti(griglia).First(c => c is DataGridView);
+
+        private static IEnumerable<Control> Tutti(Control c)
+        {
+            foreach (Control figlio in c.Controls)
+            {
+                yield return figlio;
+                foreach (Control x in Tutti(figlio)) yield return x;
+            }
         }
     }
 }
