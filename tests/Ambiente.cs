@@ -96,7 +96,7 @@ namespace RiclassificazioneBilancioTests
                 else if (tipo == "DialogForm" && risposta is string percorso)
                 {
                     risposte.Dequeue();
-                    var controlli = Tutti(f).ToList();
+                    var controlli = Maschera.Controlli(f).ToList();
                     controlli.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = percorso;
                     ((Button)controlli.First(c => c is Button && (c.Text == "Save" || c.Text == "Open"))).PerformClick();
                 }
@@ -108,32 +108,26 @@ namespace RiclassificazioneBilancioTests
             }
         }
 
-        private static IEnumerable<Control> Tutti(Control c)
-        {
-            foreach (Control figlio in c.Controls)
-            {
-                yield return figlio;
-                foreach (Control x in Tutti(figlio)) yield return x;
-            }
-        }
-
         public void Dispose()
         {
             timer.Dispose();
         }
     }
 
-    /// <summary>Accesso ai campi e ai gestori privati delle maschere, come li usa il designer.</summary>
+    /// <summary>Accesso ai campi privati delle maschere, come li usa il designer, e ai loro controlli.</summary>
     public static class Maschera
     {
         private const BindingFlags Tutti = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
 
         public static T Campo<T>(object form, string nome) => (T)form.GetType().GetField(nome, Tutti).GetValue(form);
 
-        public static void Clic(object form, string gestore)
+        public static IEnumerable<Control> Controlli(Control c)
         {
-            form.GetType().GetMethod(gestore, Tutti).Invoke(form, new object[] { null, null });
-            Application.DoEvents();
+            foreach (Control figlio in c.Controls)
+            {
+                yield return figlio;
+                foreach (Control x in Controlli(figlio)) yield return x;
+            }
         }
 
         public static T Apri<T>() where T : Form, new()
@@ -184,15 +178,6 @@ namespace RiclassificazioneBilancioTests
             Application.DoEvents();
         }
 
-        public static DataGridView Tabella(Control griglia) => (DataGridView)Tutti(griglia).First(c => c is DataGridView);
-
-        private static IEnumerable<Control> Tutti(Control c)
-        {
-            foreach (Control figlio in c.Controls)
-            {
-                yield return figlio;
-                foreach (Control x in Tutti(figlio)) yield return x;
-            }
-        }
+        public static DataGridView Tabella(Control griglia) => (DataGridView)Maschera.Controlli(griglia).First(c => c is DataGridView);
     }
 }

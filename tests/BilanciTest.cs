@@ -20,6 +20,13 @@ namespace RiclassificazioneBilancioTests
                     ('A1', 3, 2024, '200', 'DEBITI', 0, 20), ('A1', 3, 2024, '300', 'RICAVI', 0, 7), ('A1', 4, 2024, '100', 'CASSA', 99, 0);");
         }
 
+        private static void ScegliPeriodo(Form form)
+        {
+            Utente.Scegli(form, "cmbAzienda", "A1");
+            Maschera.Campo<NumericUpDown>(form, "udMese").Value = 3;
+            Maschera.Campo<NumericUpDown>(form, "udAnno").Value = 2024;
+        }
+
         private static DataTable Tabella(Form form, string dataSet, string tabella) => Maschera.Campo<DataSet>(form, dataSet).Tables[tabella];
 
         [Fact]
@@ -37,9 +44,7 @@ namespace RiclassificazioneBilancioTests
                     Utente.Clic(form, "cmdGeneraFileEsempio");
                 Assert.Equal("Conto;Descrizione Conto;Importo Dare;Importo Avere", File.ReadAllText(tracciato));
 
-                Utente.Scegli(form, "cmbAzienda", "A1");
-                Maschera.Campo<NumericUpDown>(form, "udMese").Value = 3;
-                Maschera.Campo<NumericUpDown>(form, "udAnno").Value = 2024;
+                ScegliPeriodo(form);
                 using (var dialoghi = new Dialoghi(csv, DialogResult.Yes))
                 {
                     Utente.Clic(form, "cmdImporta");
@@ -62,9 +67,7 @@ namespace RiclassificazioneBilancioTests
                 File.WriteAllText(tre, "Conto;Descrizione;Dare\n500;ALTRO;1\n");
 
                 var form = Maschera.Apri<frmImportBilancio>();
-                Utente.Scegli(form, "cmbAzienda", "A1");
-                Maschera.Campo<NumericUpDown>(form, "udMese").Value = 3;
-                Maschera.Campo<NumericUpDown>(form, "udAnno").Value = 2024;
+                ScegliPeriodo(form);
                 using (var dialoghi = new Dialoghi(csv, tre))
                 {
                     Utente.Clic(form, "cmdImporta");

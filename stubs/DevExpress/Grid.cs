@@ -265,7 +265,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetRow(int rowHandle)
         {
             GridControl?.Bind();
-            return data != null && rowHandle >= 0 && rowHandle < data.Count ? data[rowHandle] : null;
+            return GetRowCore(rowHandle);
         }
 
         public int[] GetSelectedRows()
@@ -364,21 +364,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             foreach (DataRowView row in data)
                 if (!(row[field] is DBNull)) sum += Convert.ToDecimal(row[field]);
             return string.Format(string.IsNullOrEmpty(item.DisplayFormat) ? "{0}" : item.DisplayFormat, sum);
-        }
-
-        internal void SetValue(int rowHandle, GridColumn column, object value)
-        {
-            var dataColumn = DataColumnOf(column);
-            if (dataColumn == null || rowHandle < 0 || rowHandle >= RowCount) return;
-            try
-            {
-                bool empty = value == null || (value is string s && s.Length == 0);
-                data[rowHandle][column.FieldName] = empty ? DBNull.Value : Convert.ChangeType(value, dataColumn.DataType);
-            }
-            catch (Exception e) when (e is FormatException || e is InvalidCastException || e is ArgumentException)
-            {
-                MessageBox.Show(e.Message, column.FieldName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            }
         }
 
         internal void SetData(DataView view)
@@ -484,7 +469,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 if (e.ColumnIndex < columns.Count) e.Value = view.DisplayText(e.RowIndex, columns[e.ColumnIndex]);
             };
-            grid.CellValuePushed += (s, e) => view.SetValue(e.RowIndex, columns[e.ColumnIndex], e.Value);
             grid.CurrentCellChanged += (s, e) =>
             {
                 if (!syncing && grid.CurrentCell != null) view.SetFocus(grid.CurrentCell.RowIndex);

@@ -73,16 +73,14 @@ namespace System.Data.OleDb
 
             List<DbColumn> shared = columns.Where(c => c.Column != null).ToList();
             List<DbColumn> key = columns.Where(c => c.Key > 0).OrderBy(c => c.Key).ToList();
-            if (key.Count == 0) // no key in the database: the DataTable's key, else every shared column
-                key = shared.Where(c => dataTable.PrimaryKey.Contains(c.Column)).ToList();
-            bool wholeRow = key.Count == 0;
-            if (wholeRow) key = shared;
+            if (key.Count == 0)
+                throw new InvalidOperationException("La tabella '" + table + "' non ha una chiave primaria.");
             DbColumn missing = key.FirstOrDefault(c => c.Column == null);
             if (missing != null)
                 throw new InvalidOperationException("Manca la colonna chiave '" + missing.Name + "' della tabella '" + table + "'.");
 
             string q(DbColumn c) => "[" + c.Name + "]";
-            string where = " WHERE " + string.Join(" AND ", key.Select(c => q(c) + (wholeRow ? " IS ?" : " = ?")));
+            string where = " WHERE " + string.Join(" AND ", key.Select(c => q(c) + " = ?"));
 
             insert = Write(adapter.InsertCommand, insert, c => adapter.InsertCommand = c, connection,
                 "INSERT INTO [" + table + "] (" + string.Join(", ", shared.Select(q)) + ") VALUES (" + string.Join(", ", shared.Select(c => "?")) + ")",
