@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using RegistrazioneRiclassificazioneBilancio.Moduli;
 using RiclassificazioneBilancio.Moduli;
@@ -48,19 +49,37 @@ namespace RiclassificazioneBilancioTests
             }
         }
 
-        [Fact]
-        public void SenzaChiaveSalvataLaRegistrazioneNonDaLicenza()
+        [Theory]
+        [InlineData("it-IT")]
+        [InlineData("en-US")]
+        public void LaRegistrazioneDaLicenzaConIlFlagOPerQuindiciGiorniDallAttivazione(string cultura)
         {
-            using (var archivio = new Archivio())
+            CultureInfo prima = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(cultura);
+            try
             {
-                CartellaDati(archivio);
-                var registrazione = new ClassRegistrazione();
-                Assert.False(registrazione.FinitoAttivazione());
-                registrazione.ControlloAttivazione();
-                Assert.True(registrazione.FinitoAttivazione());
-                Assert.Equal("", registrazione.NLicenza);
-                Assert.False(registrazione.PresenzaLicenza());
+                using (var archivio = new Archivio())
+                {
+                    CartellaDati(archivio);
+                    var registrazione = new ClassRegistrazione();
+                    Assert.False(registrazione.FinitoAttivazione());
+                    registrazione.ControlloAttivazione();
+                    Assert.True(registrazione.FinitoAttivazione());
+                    Assert.Equal("", registrazione.NLicenza);
+                    Assert.False(registrazione.PresenzaLicenza());
+                }
+
+                var licenza = new ClassRegistrazione { mLicenza = true };
+                Assert.True(licenza.PresenzaLicenza());
+                var prova = new ClassRegistrazione { m15GG = true };
+                Licenza.mDataAttivazione = DateTime.Today.AddDays(-3).ToString("ddMMyyyy", CultureInfo.InvariantCulture);
+                Assert.True(prova.PresenzaLicenza());
+                Licenza.mDataAttivazione = DateTime.Today.AddDays(-20).ToString("ddMMyyyy", CultureInfo.InvariantCulture);
+                Assert.False(prova.PresenzaLicenza());
+                Licenza.mDataAttivazione = "99999999";
+                Assert.False(prova.PresenzaLicenza());
             }
+            finally { CultureInfo.CurrentCulture = prima; }
         }
 
         [Fact]

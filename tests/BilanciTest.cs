@@ -139,7 +139,11 @@ namespace RiclassificazioneBilancioTests
             using (var dialoghi = new Dialoghi())
             {
                 Dati(archivio);
+                archivio.Esegui("INSERT INTO BilancioImport VALUES ('A2', 3, 2024, '100', 'CASSA', 1, 0)");
                 var form = Maschera.Apri<frmAbbinamenti>();
+                // Il conto 100 abbinato in A1 resta da abbinare in A2
+                Utente.Scegli(form, "cmbAzienda", "A2");
+                Assert.Equal("100", string.Join(",", Tabella(form, "dataSetAbbinamenti", "ContiNonAbbinati").Rows.Cast<DataRow>().Select(r => r["ContoPDC"])));
                 Utente.Scegli(form, "cmbAzienda", "A1");
                 Assert.Equal("300", string.Join(",", Tabella(form, "dataSetAbbinamenti", "ContiNonAbbinati").Rows.Cast<DataRow>().Select(r => r["ContoPDC"])));
                 Assert.Equal("100,110", string.Join(",", Tabella(form, "dataSetAbbinamenti", "ContiAbbinati").Rows.Cast<DataRow>().Select(r => r["ContoPDC"])));

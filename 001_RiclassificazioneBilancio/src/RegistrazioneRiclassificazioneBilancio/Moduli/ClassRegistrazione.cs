@@ -31,7 +31,8 @@ namespace RegistrazioneRiclassificazioneBilancio.Moduli
             if (!RestuisciM15GG()) return false;
 
             // Periodo di prova: valido per 15 giorni dalla data di attivazione
-            DateTime dataAttivazione = DateTime.ParseExact(RestuiscimDataAttivazione(), "dd/MM/yyyy", CultureInfo.InvariantCulture);
+            DateTime dataAttivazione;
+            if (!DateTime.TryParseExact(mDataAttivazione, "ddMMyyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out dataAttivazione)) return false;
             return DateTime.Today >= dataAttivazione && DateTime.Today <= dataAttivazione.AddDays(GiorniProva);
         }
     }

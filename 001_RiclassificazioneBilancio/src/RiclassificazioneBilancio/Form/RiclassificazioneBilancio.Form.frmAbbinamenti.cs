@@ -139,9 +139,10 @@ namespace RiclassificazioneBilancio.Form
                         string descrizione = reader["DescrizionePDC"].ToString();
 
                         // Verifica se il conto è già abbinato
-                        string sqlAbbinati = "SELECT COUNT(*) FROM RaccordoConti WHERE ContoPDC = ?";
+                        string sqlAbbinati = "SELECT COUNT(*) FROM RaccordoConti WHERE CodiceAZ = ? AND ContoPDC = ?";
                         using (OleDbCommand cmdAbbinati = new OleDbCommand(sqlAbbinati, conn))
                         {
+                            cmdAbbinati.Parameters.AddWithValue("?", codiceAz);
                             cmdAbbinati.Parameters.AddWithValue("?", contoPDC);
                             int count = (int)cmdAbbinati.ExecuteScalar();
                             if (count == 0)
