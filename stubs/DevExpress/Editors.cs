@@ -92,11 +92,7 @@ namespace DevExpress.XtraEditors
 
         public CheckEditProperties Properties { get; }
 
-        public object EditValue
-        {
-            get => Checked;
-            set => Checked = value != null && !(value is DBNull) && Convert.ToBoolean(value);
-        }
+        public object EditValue { set => Checked = value != null && !(value is DBNull) && Convert.ToBoolean(value); }
     }
 
     public class CheckEditProperties : ISupportInitialize
@@ -165,9 +161,7 @@ namespace DevExpress.XtraEditors
             var appearance = Properties.Appearance;
             if (appearance.Options.UseFont && appearance.Font != null) Font = appearance.Font;
             if (appearance.Options.UseTextOptions)
-                TextAlign = appearance.TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right
-                          : appearance.TextOptions.HAlignment == HorzAlignment.Center ? HorizontalAlignment.Center
-                          : HorizontalAlignment.Left;
+                TextAlign = appearance.TextOptions.HAlignment == HorzAlignment.Far ? HorizontalAlignment.Right : HorizontalAlignment.Left;
         }
 
         protected override void OnKeyPress(KeyPressEventArgs e)
@@ -315,9 +309,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class EditorButton
     {
-        public EditorButton(ButtonPredefines kind) => Kind = kind;
-
-        public ButtonPredefines Kind { get; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class ImageComboBoxItem
@@ -326,12 +318,10 @@ namespace DevExpress.XtraEditors.Controls
         {
             Description = description;
             Value = value;
-            ImageIndex = imageIndex;
         }
 
         public string Description { get; }
         public object Value { get; }
-        public int ImageIndex { get; }
 
         public override string ToString() => Description;
     }
@@ -354,18 +344,6 @@ namespace DevExpress.XtraEditors.Controls
         {
             base.InsertItem(index, item);
             owner.Items.Insert(index, item);
-        }
-
-        protected override void SetItem(int index, ImageComboBoxItem item)
-        {
-            base.SetItem(index, item);
-            owner.Items[index] = item;
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            owner.Items.RemoveAt(index);
         }
 
         protected override void ClearItems()

@@ -171,14 +171,10 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumnSortInfo
     {
-        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder)
-        {
-            Column = column;
-            SortOrder = sortOrder;
-        }
+        /// <summary>Sorts ascending by the column; the designers set only ColumnSortOrder.Ascending.</summary>
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) => Column = column;
 
         public GridColumn Column { get; }
-        public ColumnSortOrder SortOrder { get; }
     }
 }
 
@@ -188,13 +184,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
-            FocusedRowHandle = focusedRowHandle;
-        }
+        public FocusedRowChangedEventArgs(int focusedRowHandle) => FocusedRowHandle = focusedRowHandle;
 
-        public int PrevFocusedRowHandle { get; }
         public int FocusedRowHandle { get; }
     }
 
@@ -399,10 +390,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             var row = (GetRowCore(rowHandle))?.Row;
             panel?.ShowFocus(rowHandle);
             if (rowHandle == focusedHandle && row == focusedRow) return;
-            int previous = focusedHandle;
             focusedHandle = rowHandle;
             focusedRow = row;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, rowHandle));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(rowHandle));
         }
 
         private DataRowView GetRowCore(int rowHandle) => data != null && rowHandle >= 0 && rowHandle < data.Count ? data[rowHandle] : null;
@@ -420,8 +410,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             data != null && data.Table.Columns.Contains(column.FieldName) ? data.Table.Columns[column.FieldName] : null;
 
         private string SortExpression(DataTable table) => string.Join(", ", SortInfo
-            .Where(s => s.SortOrder != ColumnSortOrder.None && table.Columns.Contains(s.Column.FieldName))
-            .Select(s => "[" + s.Column.FieldName + "]" + (s.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC")));
+            .Where(s => table.Columns.Contains(s.Column.FieldName)).Select(s => "[" + s.Column.FieldName + "] ASC"));
 
         private static bool IsNumber(Type type) =>
             type == typeof(double) || type == typeof(decimal) || type == typeof(float) || type == typeof(int)

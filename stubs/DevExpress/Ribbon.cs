@@ -14,12 +14,7 @@ namespace DevExpress.XtraBars
 {
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item) => Item = item;
-
-        public BarItem Item { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
 
     public class BarItemImageOptions
     {
@@ -36,7 +31,7 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler ItemClick;
 
         /// <summary>Raises ItemClick, as a click on the item's ribbon button does.</summary>
-        public void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+        public void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs());
     }
 
     public class BarButtonItem : BarItem { }
@@ -44,7 +39,7 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    public enum RibbonControlStyle { Default, Office2019, MacOffice }
+    public enum RibbonControlStyle { Office2019, MacOffice }
 
     public class RibbonPage
     {

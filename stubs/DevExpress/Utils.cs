@@ -5,11 +5,11 @@ using System.Drawing;
 
 namespace DevExpress.Utils
 {
-    public enum DefaultBoolean { Default, True, False }
+    public enum DefaultBoolean { False }
 
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Default, Far }
 
-    public enum FormatType { None, Numeric }
+    public enum FormatType { Numeric }
 
     /// <summary>A display format such as "{0:n2}".</summary>
     public class FormatInfo
@@ -77,9 +77,9 @@ namespace DevExpress.Utils.Svg
 
 namespace DevExpress.Data
 {
-    public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum ColumnSortOrder { Ascending }
 
-    public enum SummaryItemType { None, Sum }
+    public enum SummaryItemType { Sum }
 }
 
 namespace DevExpress.Data.Mask

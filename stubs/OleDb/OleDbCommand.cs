@@ -18,8 +18,6 @@ namespace System.Data.OleDb
     {
         private readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
 
-        public OleDbCommand() { }
-        public OleDbCommand(string cmdText) { CommandText = cmdText; }
         public OleDbCommand(string cmdText, OleDbConnection connection) { CommandText = cmdText; Connection = connection; }
 
         public override string CommandText { get; set; }
@@ -35,8 +33,7 @@ namespace System.Data.OleDb
 
         public override void Cancel() { }
         public override void Prepare() { }
-        public new OleDbParameter CreateParameter() => new OleDbParameter();
-        protected override DbParameter CreateDbParameter() => CreateParameter();
+        protected override DbParameter CreateDbParameter() => new OleDbParameter();
 
         public new OleDbDataReader ExecuteReader() => ExecuteReader(CommandBehavior.Default);
 
@@ -45,8 +42,7 @@ namespace System.Data.OleDb
             SqliteCommand command = ToSqlite();
             try
             {
-                return new OleDbDataReader(command.ExecuteReader(behavior & ~CommandBehavior.CloseConnection), command,
-                    (behavior & CommandBehavior.CloseConnection) != 0 ? Connection : null);
+                return new OleDbDataReader(command.ExecuteReader(behavior), command);
             }
             catch
             {
@@ -80,12 +76,11 @@ namespace System.Data.OleDb
             if (Connection.State != ConnectionState.Open)
                 throw new InvalidOperationException("La connessione deve essere aperta. Lo stato corrente della connessione è chiuso.");
 
-            List<int> slots;
-            string sql = TranslateSql(CommandText ?? "", out slots);
+            string sql = TranslateSql(CommandText ?? "", out int markers);
             SqliteCommand command = Connection.Inner.CreateCommand();
             command.CommandText = sql;
             command.CommandTimeout = CommandTimeout;
-            foreach (int index in slots)
+            for (int index = 0; index < markers; index++)
             {
                 if (index >= parameters.Count)
                 {
@@ -103,10 +98,6 @@ namespace System.Data.OleDb
             {
                 case null: return DBNull.Value;
                 case decimal d: return (double)d;   // Mono.Data.Sqlite would write decimals as text in the current culture
-                case float f: return (double)f;
-                case bool b: return b ? -1 : 0;     // Jet's Yes/No
-                case char c: return c.ToString();
-                case Enum e: return Convert.ToInt64(e);
                 default: return value;
             }
         }
@@ -120,16 +111,13 @@ namespace System.Data.OleDb
 
         /// <summary>
         /// Jet's SQL into SQLite's. Every parameter marker ("?" or "@Name", outside quotes and brackets) becomes a
-        /// positional "?"; slots[i] is the index of the command parameter that fills the i-th marker (in Jet a name
-        /// written twice is one parameter). "SELECT TOP n ..." becomes "SELECT ... LIMIT n"; a GROUP BY without ORDER BY
-        /// is ordered by its GROUP BY columns, as Jet returns it.
+        /// positional "?", filled by the command parameter in its place; markers counts them. "SELECT TOP n ..."
+        /// becomes "SELECT ... LIMIT n"; a GROUP BY without ORDER BY is ordered by its GROUP BY columns, as Jet returns it.
         /// </summary>
-        internal static string TranslateSql(string jet, out List<int> slots)
+        internal static string TranslateSql(string jet, out int markers)
         {
-            slots = new List<int>();
-            var names = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase); // name -> its parameter
+            markers = 0;
             var sql = new StringBuilder(jet.Length);
-            int next = 0;
             for (int i = 0; i < jet.Length; i++)
             {
                 char c = jet[i];
@@ -143,16 +131,14 @@ namespace System.Data.OleDb
                 }
                 else if (c == '?')
                 {
-                    slots.Add(next++);
+                    markers++;
                     sql.Append('?');
                 }
                 else if (c == '@' && i + 1 < jet.Length && (char.IsLetter(jet[i + 1]) || jet[i + 1] == '_'))
                 {
                     int end = i + 1;
                     while (end < jet.Length && (char.IsLetterOrDigit(jet[end]) || jet[end] == '_')) end++;
-                    string name = jet.Substring(i, end - i);
-                    if (!names.TryGetValue(name, out int index)) names[name] = index = next++;
-                    slots.Add(index);
+                    markers++;
                     sql.Append('?');
                     i = end - 1;
                 }

@@ -12,27 +12,17 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbCommandBuilder : Component
     {
-        private OleDbCommand insert, update, delete; // the commands written last, replaced at each Update
+        private readonly OleDbDataAdapter adapter;
 
-        public OleDbCommandBuilder() { }
-        public OleDbCommandBuilder(OleDbDataAdapter adapter) { DataAdapter = adapter; }
-
-        private OleDbDataAdapter adapter;
-        public OleDbDataAdapter DataAdapter
+        public OleDbCommandBuilder(OleDbDataAdapter adapter)
         {
-            get => adapter;
-            set
-            {
-                if (adapter != null && adapter.Builder == this) adapter.Builder = null;
-                adapter = value;
-                if (adapter != null) adapter.Builder = this;
-            }
+            this.adapter = adapter;
+            adapter.Builder = this;
         }
 
         private sealed class DbColumn { public string Name; public int Key; public DataColumn Column; }
 
-        /// <summary>Writes the adapter's INSERT, UPDATE and DELETE for the rows of this DataTable (those the code
-        /// has not set itself): INSERT and UPDATE carry every column the table shares with the database table,
+        /// <summary>Writes the adapter's INSERT, UPDATE and DELETE for the rows of this DataTable: INSERT and UPDATE carry every column the table shares with the database table,
         /// UPDATE and DELETE find the row by the original values of the primary key.</summary>
         internal void WriteCommands(DataTable dataTable)
         {
@@ -82,25 +72,23 @@ namespace System.Data.OleDb
             string q(DbColumn c) => "[" + c.Name + "]";
             string where = " WHERE " + string.Join(" AND ", key.Select(c => q(c) + " = ?"));
 
-            insert = Write(adapter.InsertCommand, insert, c => adapter.InsertCommand = c, connection,
+            adapter.InsertCommand = Write(connection,
                 "INSERT INTO [" + table + "] (" + string.Join(", ", shared.Select(q)) + ") VALUES (" + string.Join(", ", shared.Select(c => "?")) + ")",
                 shared.Select(c => (c.Column, DataRowVersion.Current)));
-            update = Write(adapter.UpdateCommand, update, c => adapter.UpdateCommand = c, connection,
+            adapter.UpdateCommand = Write(connection,
                 "UPDATE [" + table + "] SET " + string.Join(", ", shared.Select(c => q(c) + " = ?")) + where,
                 shared.Select(c => (c.Column, DataRowVersion.Current)).Concat(key.Select(c => (c.Column, DataRowVersion.Original))));
-            delete = Write(adapter.DeleteCommand, delete, c => adapter.DeleteCommand = c, connection,
+            adapter.DeleteCommand = Write(connection,
                 "DELETE FROM [" + table + "]" + where,
                 key.Select(c => (c.Column, DataRowVersion.Original)));
         }
 
-        private static OleDbCommand Write(OleDbCommand current, OleDbCommand written, Action<OleDbCommand> set, OleDbConnection connection,
-            string sql, IEnumerable<(DataColumn Column, DataRowVersion Version)> parameters)
+        private static OleDbCommand Write(OleDbConnection connection, string sql,
+            IEnumerable<(DataColumn Column, DataRowVersion Version)> parameters)
         {
-            if (current != null && current != written) return written; // the code's own command stays
             var command = new OleDbCommand(sql, connection) { UpdatedRowSource = UpdateRowSource.None };
             foreach (var (column, version) in parameters)
                 command.Parameters.Add(new OleDbParameter { ParameterName = "?", SourceColumn = column.ColumnName, SourceVersion = version });
-            set(command);
             return command;
         }
     }

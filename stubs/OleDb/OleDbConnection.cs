@@ -11,8 +11,6 @@ namespace System.Data.OleDb
     {
         private SqliteConnection inner;
 
-        public OleDbConnection() { }
-
         public OleDbConnection(string connectionString)
         {
             ConnectionString = connectionString;
@@ -68,8 +66,7 @@ namespace System.Data.OleDb
             base.Dispose(disposing);
         }
 
-        public new OleDbCommand CreateCommand() => new OleDbCommand(null, this);
-        protected override DbCommand CreateDbCommand() => CreateCommand();
+        protected override DbCommand CreateDbCommand() => new OleDbCommand(null, this);
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => throw new NotSupportedException();
         public override void ChangeDatabase(string databaseName) => throw new NotSupportedException();
     }

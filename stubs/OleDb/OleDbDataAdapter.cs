@@ -10,7 +10,6 @@ namespace System.Data.OleDb
     {
         internal OleDbCommandBuilder Builder;
 
-        public OleDbDataAdapter() { }
         public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
         public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection) : this(new OleDbCommand(selectCommandText, selectConnection)) { }
         public OleDbDataAdapter(string selectCommandText, string selectConnectionString) : this(new OleDbCommand(selectCommandText, new OleDbConnection(selectConnectionString))) { }

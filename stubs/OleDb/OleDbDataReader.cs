@@ -11,14 +11,12 @@ namespace System.Data.OleDb
     public sealed class OleDbDataReader : DbDataReader
     {
         private readonly SqliteDataReader inner;
-        private readonly SqliteCommand command;          // made for this reading, disposed with it
-        private readonly OleDbConnection closeWithReader; // CommandBehavior.CloseConnection
+        private readonly SqliteCommand command; // made for this reading, disposed with it
 
-        internal OleDbDataReader(SqliteDataReader inner, SqliteCommand command, OleDbConnection closeWithReader)
+        internal OleDbDataReader(SqliteDataReader inner, SqliteCommand command)
         {
             this.inner = inner;
             this.command = command;
-            this.closeWithReader = closeWithReader;
         }
 
         public override bool Read() => inner.Read();
@@ -85,7 +83,6 @@ namespace System.Data.OleDb
         {
             if (!inner.IsClosed) inner.Close();
             command.Dispose();
-            closeWithReader?.Close();
         }
 
         protected override void Dispose(bool disposing)
