@@ -141,12 +141,13 @@ namespace RiclassificazioneBilancioTests
                 Dati(archivio);
                 archivio.Esegui("INSERT INTO BilancioImport VALUES ('A2', 3, 2024, '100', 'CASSA', 1, 0)");
                 var form = Maschera.Apri<frmAbbinamenti>();
+                string Conti(string tabella) => string.Join(",", Tabella(form, "dataSetAbbinamenti", tabella).Rows.Cast<DataRow>().Select(r => r["ContoPDC"]));
                 // Il conto 100 abbinato in A1 resta da abbinare in A2
                 Utente.Scegli(form, "cmbAzienda", "A2");
-                Assert.Equal("100", string.Join(",", Tabella(form, "dataSetAbbinamenti", "ContiNonAbbinati").Rows.Cast<DataRow>().Select(r => r["ContoPDC"])));
+                Assert.Equal("100", Conti("ContiNonAbbinati"));
                 Utente.Scegli(form, "cmbAzienda", "A1");
-                Assert.Equal("300", string.Join(",", Tabella(form, "dataSetAbbinamenti", "ContiNonAbbinati").Rows.Cast<DataRow>().Select(r => r["ContoPDC"])));
-                Assert.Equal("100,110", string.Join(",", Tabella(form, "dataSetAbbinamenti", "ContiAbbinati").Rows.Cast<DataRow>().Select(r => r["ContoPDC"])));
+                Assert.Equal("300", Conti("ContiNonAbbinati"));
+                Assert.Equal("100,110", Conti("ContiAbbinati"));
 
                 Utente.Riga(form, "gridControlSchemaRiclassificato", 1);
                 Utente.Clic(form, "cmdAbbina");

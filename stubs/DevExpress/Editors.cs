@@ -314,7 +314,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ImageComboBoxItem
     {
-        public ImageComboBoxItem(string description, object value, int imageIndex)
+        public ImageComboBoxItem(string description, object value)
         {
             Description = description;
             Value = value;
@@ -335,7 +335,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public ImageComboBoxItem Add(string description, object value, int imageIndex)
         {
-            var item = new ImageComboBoxItem(description, value, imageIndex);
+            var item = new ImageComboBoxItem(description, value);
             Add(item);
             return item;
         }
