@@ -23,7 +23,15 @@ namespace RiclassificazioneBilancioTests
             Directory.CreateDirectory(Cartella);
             File = Path.Combine(Cartella, "ArchRiclBil.mdb");
             Esegui(System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")));
-            ConnessioneBase.nomeConnessioneDB = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + File + ";Jet OLEDB:Database Password=x;";
+            Funzionante(true);
+        }
+
+        /// <summary>Con false ConnessioneBase punta a un archivio vuoto, senza tabelle: si apre, ma letture e scritture falliscono.</summary>
+        public void Funzionante(bool si)
+        {
+            string file = si ? File : File + ".vuoto";
+            if (!si) System.IO.File.WriteAllText(file, "");
+            ConnessioneBase.nomeConnessioneDB = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + file + ";Jet OLEDB:Database Password=x;";
         }
 
         public void Esegui(string sql)

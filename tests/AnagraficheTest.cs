@@ -67,6 +67,20 @@ namespace RiclassificazioneBilancioTests
                 Utente.Clic(form, "barButtonItemAnnulla");
                 Assert.Equal("", Utente.Leggi(form, "txtCodiceAZ") + Utente.Leggi(form, "txtDescrizioneAZ"));
                 Assert.Equal("AZ1;ROSSI SPA", archivio.Testo("SELECT * FROM Aziende"));
+
+                // Se l'archivio rifiuta le scritture, la modifica, l'aggiunta e l'eliminazione fallite non restano in sospeso
+                var aziende = Maschera.Campo<DataSet>(form, "dataSetAziende").Tables["Aziende"];
+                archivio.Funzionante(false);
+                Utente.Scrivi(form, "txtCodiceAZ", "AZ1");
+                Utente.Scrivi(form, "txtDescrizioneAZ", "ROSSI SRL");
+                Utente.Clic(form, "barButtonItemSalva");
+                Utente.Scrivi(form, "txtCodiceAZ", "AZ4");
+                Utente.Clic(form, "barButtonItemSalva");
+                Assert.Null(aziende.GetChanges());
+                Utente.Scrivi(form, "txtCodiceAZ", "AZ1");
+                Utente.Clic(form, "barButtonItemElimina");
+                Assert.Null(aziende.GetChanges());
+                Assert.Equal("ROSSI SPA", aziende.Rows.Find("AZ1")["DescrizioneAZ"]);
             }
         }
 
@@ -105,6 +119,26 @@ namespace RiclassificazioneBilancioTests
                 Utente.Clic(form, "barButtonItemAnnulla");
                 Utente.Clic(form, "barButtonItemSalva");
                 Assert.Contains("Indicare una voce schema.", dialoghi.Messaggi);
+
+                // Un numero voce non intero non si salva né si elimina
+                Utente.Scrivi(form, "txtCodiceSC", "12345678901");
+                Utente.Scrivi(form, "txtDescrizioneSC", "COSTI");
+                Utente.Clic(form, "barButtonItemSalva");
+                Assert.Contains("Indicare un numero voce valido.", dialoghi.Messaggi);
+                Utente.Clic(form, "barButtonItemElimina");
+                Assert.Contains("Richiama la voce da eliminare.", dialoghi.Messaggi);
+
+                // Se l'archivio rifiuta le scritture, il salvataggio e l'eliminazione falliti non restano in sospeso
+                var schema = Maschera.Campo<DataSet>(form, "dataSetSchemaRiclassificato").Tables["SchemaRiclassificato"];
+                archivio.Funzionante(false);
+                Utente.Scrivi(form, "txtCodiceSC", "4");
+                Utente.Clic(form, "barButtonItemSalva");
+                Assert.Contains(dialoghi.Messaggi, m => m.StartsWith("Errore durante il salvataggio"));
+                Assert.Null(schema.GetChanges());
+                Utente.Scrivi(form, "txtCodiceSC", "2");
+                Utente.Clic(form, "barButtonItemElimina");
+                Assert.Null(schema.GetChanges());
+                archivio.Funzionante(true);
 
                 Utente.Clic(form, "barButtonItemStampa");
                 Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "GridPrintPreview");

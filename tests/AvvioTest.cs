@@ -19,6 +19,21 @@ namespace RiclassificazioneBilancioTests
             return Path.Combine(dati, "ZallaFen", Licenza.NomeFileXML);
         }
 
+        private static Process Avvia(string home)
+        {
+            var avvio = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RiclassificazioneBilancio.exe") + "\"") { UseShellExecute = false };
+            avvio.EnvironmentVariables["HOME"] = home;
+            avvio.EnvironmentVariables.Remove("XDG_DATA_HOME");
+            return Process.Start(avvio);
+        }
+
+        private static void AttendiLaFine(Process programma, string motivo)
+        {
+            bool finito = programma.WaitForExit(90000);
+            if (!finito) programma.Kill();
+            Assert.True(finito, motivo);
+        }
+
         [Fact]
         public void SenzaLicenzaIlProgrammaFinisceAlControlloEIlMenuNonSiApre()
         {
@@ -31,21 +46,34 @@ namespace RiclassificazioneBilancioTests
                 File.WriteAllText(Path.Combine(costanti, "values.xml"),
                     "<values><value name=\"Connessione\" type=\"string\">" + archivio.File + "</value></values>");
 
-                var avvio = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "RiclassificazioneBilancio.exe") + "\"") { UseShellExecute = false };
-                avvio.EnvironmentVariables["HOME"] = home;
-                avvio.EnvironmentVariables.Remove("XDG_DATA_HOME");
-                using (Process programma = Process.Start(avvio))
-                {
-                    bool finito = programma.WaitForExit(90000);
-                    if (!finito) programma.Kill();
-                    Assert.True(finito, "il programma non è terminato al controllo della licenza");
-                }
+                using (Process programma = Avvia(home))
+                    AttendiLaFine(programma, "il programma non è terminato al controllo della licenza");
 
                 string impostazioni = File.ReadAllText(Path.Combine(costanti, "values.xml"));
                 Assert.Contains(archivio.File, impostazioni);
                 Assert.Contains("2.2.1", impostazioni);
                 Assert.True(File.Exists(Path.Combine(home, ".local/share/ZallaFen", Licenza.NomeFileXML)), "il controllo della licenza non è stato fatto");
                 Assert.Empty(archivio.Righe("SELECT * FROM _RELEASE"));
+            }
+        }
+
+        [Fact]
+        public void UnErroreAllAvvioVieneMostratoEIlProgrammaTermina()
+        {
+            using (var archivio = new Archivio())
+            {
+                // Il registro dell'utente non si può scrivere: al posto della cartella .mono c'è un file
+                string home = Path.Combine(archivio.Cartella, "home");
+                Directory.CreateDirectory(home);
+                File.WriteAllText(Path.Combine(home, ".mono"), "");
+                using (Process programma = Avvia(home))
+                {
+                    // L'utente risponde OK al messaggio d'errore (di nuovo, finché il programma non termina)
+                    for (int i = 0; i < 30 && !programma.WaitForExit(3000); i++)
+                        using (Process ok = Process.Start("xdotool", "search --name \"^Errore$\" windowfocus key Return"))
+                            ok.WaitForExit(10000);
+                    AttendiLaFine(programma, "dopo l'errore all'avvio il programma non è terminato");
+                }
             }
         }
 

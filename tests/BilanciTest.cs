@@ -106,6 +106,17 @@ namespace RiclassificazioneBilancioTests
 
                 Utente.Clic(form, "barButtonItemElimina");
                 Assert.Empty(archivio.Righe("SELECT * FROM BilancioImport WHERE ContoPDC = '400'"));
+
+                // Se l'archivio rifiuta le scritture, il salvataggio e l'eliminazione falliti non restano in sospeso
+                archivio.Funzionante(false);
+                Utente.Scrivi(form, "txtContoPDC", "500");
+                Utente.Scrivi(form, "txtDescrizionePDC", "FONDI");
+                Utente.Clic(form, "barButtonItemSalva");
+                Assert.Null(conti.GetChanges());
+                Utente.Scrivi(form, "txtContoPDC", "100");
+                Utente.Clic(form, "barButtonItemElimina");
+                Assert.Null(conti.GetChanges());
+                archivio.Funzionante(true);
                 Utente.Clic(form, "barButtonItemAnnulla");
                 Assert.Equal("", Utente.Leggi(form, "txtContoPDC"));
 
@@ -145,9 +156,16 @@ namespace RiclassificazioneBilancioTests
                 // Il conto 100 abbinato in A1 resta da abbinare in A2
                 Utente.Scegli(form, "cmbAzienda", "A2");
                 Assert.Equal("100", Conti("ContiNonAbbinati"));
+                // A2 non ha voci nello schema: senza una voce focalizzata non si abbina né si rimuove nulla
+                Utente.Clic(form, "cmdAbbina");
+                Assert.Equal("100", Conti("ContiNonAbbinati"));
                 Utente.Scegli(form, "cmbAzienda", "A1");
                 Assert.Equal("300", Conti("ContiNonAbbinati"));
                 Assert.Equal("100,110", Conti("ContiAbbinati"));
+                Utente.Scegli(form, "cmbAzienda", "A2");
+                Utente.Clic(form, "cmdDisabbina");
+                Assert.Equal("A1;1;100|A1;1;110|A1;2;200|A2;5;999", archivio.Testo("SELECT * FROM RaccordoConti ORDER BY 1, 2, 3"));
+                Utente.Scegli(form, "cmbAzienda", "A1");
 
                 Utente.Riga(form, "gridControlSchemaRiclassificato", 1);
                 Utente.Clic(form, "cmdAbbina");

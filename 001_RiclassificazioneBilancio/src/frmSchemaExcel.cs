@@ -104,7 +104,15 @@ namespace RiclassificazioneBilancio.Form
 
             string nomeConnessioneDB = ConnessioneBase.nomeConnessioneDB;
             string codiceAZ = cmbAzienda.EditValue.ToString();
-            int codiceSC = Convert.ToInt32(txtCodiceSC.Text);
+            if (!int.TryParse(txtCodiceSC.Text, out int codiceSC))
+            {
+                MessageBox.Show("Indicare un numero voce valido.",
+                                "Controllo",
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Warning);
+                txtCodiceSC.Focus();
+                return;
+            }
             string descSC = txtDescrizioneSC.Text.ToString();
 
             DataRow row;
@@ -131,7 +139,18 @@ namespace RiclassificazioneBilancio.Form
             string sql = "SELECT * FROM SchemaRiclassificato";
             OleDbDataAdapter ad = new OleDbDataAdapter(sql, nomeConnessioneDB);
             OleDbCommandBuilder cb = new OleDbCommandBuilder(ad);
-            ad.Update(dt);
+            try
+            {
+                ad.Update(dt);
+            }
+            catch (Exception ex)
+            {
+                dt.RejectChanges();
+                MessageBox.Show("Errore durante il salvataggio: " + ex.Message,
+                                "Salva",
+                                MessageBoxButtons.OK,
+                                MessageBoxIcon.Error);
+            }
         }
 
         private void barButtonItemSalva_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -148,10 +167,10 @@ namespace RiclassificazioneBilancio.Form
 
             string nomeConnessioneDB = ConnessioneBase.nomeConnessioneDB;
             string codiceAZ = cmbAzienda.EditValue.ToString();
-            int codiceSC = Convert.ToInt32(txtCodiceSC.EditValue);
+            bool codiceValido = int.TryParse(Convert.ToString(txtCodiceSC.EditValue), out int codiceSC);
             string descSC = txtDescrizioneSC.Text.ToString();
 
-            if (string.IsNullOrWhiteSpace(descSC))
+            if (string.IsNullOrWhiteSpace(descSC) || !codiceValido)
             {
                 MessageBox.Show("Richiama la voce da eliminare.",
                                 "Controllo",
@@ -195,6 +214,7 @@ namespace RiclassificazioneBilancio.Form
                 }
                 catch (Exception ex)
                 {
+                    dataSetSchemaRiclassificato.Tables["SchemaRiclassificato"].RejectChanges();
                     MessageBox.Show("Errore durante l'eliminazione: " + ex.Message,
                                     "Elimina",
                                     MessageBoxButtons.OK,

@@ -82,6 +82,7 @@ namespace RiclassificazioneBilancio.Form
             }
             catch (Exception ex)
             {
+                dataSetAziende.Tables["Aziende"].RejectChanges();
                 MessageBox.Show("Errore durante il salvataggio: " + ex.Message, "Salva", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -110,6 +111,7 @@ namespace RiclassificazioneBilancio.Form
             }
             catch (Exception ex)
             {
+                dataSetAziende.Tables["Aziende"].RejectChanges();
                 MessageBox.Show("Errore durante l'eliminazione: " + ex.Message, "Elimina", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

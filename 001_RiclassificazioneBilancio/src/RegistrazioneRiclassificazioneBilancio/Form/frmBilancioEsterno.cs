@@ -251,6 +251,7 @@ namespace RiclassificazioneBilancio.Form
 
             catch (Exception ex)
             {
+                dataSetBilancioImport.Tables["BilancioImport"].RejectChanges();
                 MessageBox.Show("Errore durante il salvataggio: " + ex.Message, "SalvaConto", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         
@@ -351,6 +352,7 @@ namespace RiclassificazioneBilancio.Form
 
                     catch (Exception ex)
                     {
+                        dataSetBilancioImport.Tables["BilancioImport"].RejectChanges();
                         MessageBox.Show("Errore durante l'eliminazione: " + ex.Message, "Elimina", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }

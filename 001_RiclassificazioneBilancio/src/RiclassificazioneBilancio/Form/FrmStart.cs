@@ -110,6 +110,7 @@ namespace RiclassificazioneBilancio.Form
             catch (Exception ex)
             {
                 MessageBox.Show("Errore durante l'esecuzione del programma: " + ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Application.Exit();
             }
         }
 

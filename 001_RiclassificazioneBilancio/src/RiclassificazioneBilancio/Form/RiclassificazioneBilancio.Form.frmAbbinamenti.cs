@@ -259,7 +259,7 @@ namespace RiclassificazioneBilancio.Form
         private void cmdAbbina_Click(object sender, EventArgs e)
         {
             int[] selectedRows = gridViewContiNonAbbinati.GetSelectedRows();
-            if (selectedRows.Length == 0)
+            if (selectedRows.Length == 0 || gridViewSchemaRiclassificato.GetFocusedRowCellValue("CodiceSC") == null)
             {
                 return;
             }
@@ -289,7 +289,7 @@ namespace RiclassificazioneBilancio.Form
         private void cmdDisabbina_Click(object sender, EventArgs e)
         {
             int[] selectedRows = gridViewContiAbbinati.GetSelectedRows();
-            if (selectedRows.Length == 0)
+            if (selectedRows.Length == 0 || gridViewSchemaRiclassificato.GetFocusedRowCellValue("CodiceSC") == null)
             {
                 return;
             }
