@@ -37,9 +37,9 @@ namespace RiclassificazioneBilancio.Form
 
         private void DuplicaAbbinamenti(string codiceOrigine, string codiceDestinazione)
         {
-            string _DeleteQuery = "DELETE FROM RaccordoConti WHERE CodiceAZ = ?";
+            string deleteQuery = "DELETE FROM RaccordoConti WHERE CodiceAZ = ?";
 
-            string _CopyQuery = @"
+            string copyQuery = @"
             INSERT INTO RaccordoConti (CodiceAZ, CodiceSC, ContoPDC)
             SELECT ?, CodiceSC, ContoPDC FROM RaccordoConti WHERE CodiceAZ = ?";
 
@@ -50,14 +50,14 @@ namespace RiclassificazioneBilancio.Form
                     conn.Open();
 
                     // Elimina gli abbinamenti dell'azienda di destinazione
-                    using (var deleteCmd = new OleDbCommand(_DeleteQuery, conn))
+                    using (var deleteCmd = new OleDbCommand(deleteQuery, conn))
                     {
                         deleteCmd.Parameters.AddWithValue("?", codiceDestinazione);
                         deleteCmd.ExecuteNonQuery();
                     }
 
                     // Copia gli abbinamenti dell'azienda d'origine
-                    using (var copyCmd = new OleDbCommand(_CopyQuery, conn))
+                    using (var copyCmd = new OleDbCommand(copyQuery, conn))
                     {
                         copyCmd.Parameters.AddWithValue("?", codiceDestinazione);
                         copyCmd.Parameters.AddWithValue("?", codiceOrigine);

@@ -35,7 +35,7 @@ namespace RiclassificazioneBilancio.Form
             this.barButtonItemSalva = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemAnnulla = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemElimina = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItemSpampa = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemStampa = new DevExpress.XtraBars.BarButtonItem();
             this.barButtonItemExcel = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             this.ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -104,7 +104,7 @@ namespace RiclassificazioneBilancio.Form
             this.barButtonItemSalva,
             this.barButtonItemAnnulla,
             this.barButtonItemElimina,
-            this.barButtonItemSpampa,
+            this.barButtonItemStampa,
             this.barButtonItemExcel});
             this.ribbon.Location = new System.Drawing.Point(0, 0);
             this.ribbon.MaxItemId = 6;
@@ -147,13 +147,13 @@ namespace RiclassificazioneBilancio.Form
             this.barButtonItemElimina.Name = "barButtonItemElimina";
             this.barButtonItemElimina.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemElimina_ItemClick);
             // 
-            // barButtonItemSpampa
+            // barButtonItemStampa
             // 
-            this.barButtonItemSpampa.Caption = "Stampa bilancio";
-            this.barButtonItemSpampa.Id = 4;
-            this.barButtonItemSpampa.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItemSpampa.ImageOptions.SvgImage")));
-            this.barButtonItemSpampa.Name = "barButtonItemSpampa";
-            this.barButtonItemSpampa.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemSpampa_ItemClick);
+            this.barButtonItemStampa.Caption = "Stampa bilancio";
+            this.barButtonItemStampa.Id = 4;
+            this.barButtonItemStampa.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("barButtonItemStampa.ImageOptions.SvgImage")));
+            this.barButtonItemStampa.Name = "barButtonItemStampa";
+            this.barButtonItemStampa.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemStampa_ItemClick);
             // 
             // barButtonItemExcel
             // 
@@ -181,7 +181,7 @@ namespace RiclassificazioneBilancio.Form
             // 
             // ribbonPageGroup2
             // 
-            this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItemSpampa);
+            this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItemStampa);
             this.ribbonPageGroup2.ItemLinks.Add(this.barButtonItemExcel);
             this.ribbonPageGroup2.Name = "ribbonPageGroup2";
             this.ribbonPageGroup2.Text = "Bilancio";
@@ -622,7 +622,7 @@ namespace RiclassificazioneBilancio.Form
         private DevExpress.XtraBars.BarButtonItem barButtonItemSalva;
         private DevExpress.XtraBars.BarButtonItem barButtonItemAnnulla;
         private DevExpress.XtraBars.BarButtonItem barButtonItemElimina;
-        private DevExpress.XtraBars.BarButtonItem barButtonItemSpampa;
+        private DevExpress.XtraBars.BarButtonItem barButtonItemStampa;
         private DevExpress.XtraBars.BarButtonItem barButtonItemExcel;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup2;
 

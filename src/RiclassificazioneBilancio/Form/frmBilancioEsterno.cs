@@ -372,7 +372,7 @@ namespace RiclassificazioneBilancio.Form
             EliminaConto();
         }
 
-        private void barButtonItemSpampa_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void barButtonItemStampa_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             gridControlBilancioImport.ShowRibbonPrintPreview();
         }

@@ -184,7 +184,7 @@ namespace RiclassificazioneBilancio.Form
                                                 {
                                                     while (reader_ContoPDC.Read())
                                                     {
-                                                        string ContoPDC = reader_ContoPDC["DescrizionePDC"].ToString();
+                                                        string DescrizionePDC = reader_ContoPDC["DescrizionePDC"].ToString();
                                                         double ImportoD = reader_ContoPDC["ImportoD"] == DBNull.Value ? 0 : Convert.ToDouble(reader_ContoPDC["ImportoD"]);
                                                         double ImportoA = reader_ContoPDC["ImportoA"] == DBNull.Value ? 0 : Convert.ToDouble(reader_ContoPDC["ImportoA"]);
                                                         double Saldo = ImportoD - ImportoA;
@@ -249,7 +249,7 @@ namespace RiclassificazioneBilancio.Form
                                                             dataRowRiclassificatoDettaglio.BeginEdit();
                                                             dataRowRiclassificatoDettaglio["CodiceSC"] = codiceSC;
                                                             dataRowRiclassificatoDettaglio["ContoPDC"] = contoPDC;
-                                                            dataRowRiclassificatoDettaglio["DescrizionePDC"] = ContoPDC;
+                                                            dataRowRiclassificatoDettaglio["DescrizionePDC"] = DescrizionePDC;
                                                             dataRowRiclassificatoDettaglio["Dare"] = ImportoD1;
                                                             dataRowRiclassificatoDettaglio["Avere"] = ImportoA1;
                                                             dataRowRiclassificatoDettaglio["Saldo"] = Saldo1;

@@ -270,8 +270,8 @@ namespace RiclassificazioneBilancio.Form
                         // Salvo su bilancio import
                         DataTable ImportTable = dataSetBilancioImport.Tables["BilancioImport"];
 
-                        string sqlGiornale = "SELECT * FROM BilancioImport";
-                        OleDbDataAdapter ImportDataAdapter = new OleDbDataAdapter(sqlGiornale, conn);
+                        string sqlBilancioImport = "SELECT * FROM BilancioImport";
+                        OleDbDataAdapter ImportDataAdapter = new OleDbDataAdapter(sqlBilancioImport, conn);
 
                         // Permette le operazioni automatiche di adeguamento del DB
                         OleDbCommandBuilder CommandBuilder = new OleDbCommandBuilder(ImportDataAdapter);

@@ -23,17 +23,17 @@ namespace RiclassificazioneBilancio.Form
             using (OleDbConnection conn = new OleDbConnection(nomeConnessioneDB))
             {
                 conn.Open();
-                string sqlAgentita = "SELECT * FROM Aziende ORDER BY DescrizioneAZ";
+                string sqlAziende = "SELECT * FROM Aziende ORDER BY DescrizioneAZ";
 
-                using (OleDbCommand cmdAgentita = new OleDbCommand(sqlAgentita, conn))
+                using (OleDbCommand cmdAziende = new OleDbCommand(sqlAziende, conn))
                 {
-                    using (OleDbDataReader readerAgentita = cmdAgentita.ExecuteReader())
+                    using (OleDbDataReader readerAziende = cmdAziende.ExecuteReader())
                     {
-                        while (readerAgentita.Read())
+                        while (readerAziende.Read())
                         {
-                            string idagentita = readerAgentita["CodiceAz"].ToString();
-                            string agentitaNome = readerAgentita["DescrizioneAZ"].ToString();
-                            cmbAzienda.Properties.Items.Add(agentitaNome, idagentita, -1);
+                            string codiceAz = readerAziende["CodiceAz"].ToString();
+                            string descrizioneAZ = readerAziende["DescrizioneAZ"].ToString();
+                            cmbAzienda.Properties.Items.Add(descrizioneAZ, codiceAz, -1);
                         }
                     }
                 }

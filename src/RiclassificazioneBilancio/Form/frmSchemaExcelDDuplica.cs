@@ -40,7 +40,7 @@ namespace RiclassificazioneBilancio.Form
             }
         }
 
-        private void DuplicaRaccordi(string codiceOrigine, string codiceDestinazione)
+        private void DuplicaSchema(string codiceOrigine, string codiceDestinazione)
         {
             if (string.IsNullOrWhiteSpace(codiceOrigine))
             {
@@ -54,9 +54,9 @@ namespace RiclassificazioneBilancio.Form
                 return;
             }
 
-            string _DeleteQuery = "DELETE FROM SchemaRiclassificato WHERE CodiceAZ = ?";
+            string deleteQuery = "DELETE FROM SchemaRiclassificato WHERE CodiceAZ = ?";
 
-            string _CopyQuery = @"
+            string copyQuery = @"
             INSERT INTO SchemaRiclassificato (CodiceAZ, CodiceSC, DescrizioneSC)
             SELECT ?, CodiceSC, DescrizioneSC FROM SchemaRiclassificato WHERE CodiceAZ = ?";
 
@@ -68,14 +68,14 @@ namespace RiclassificazioneBilancio.Form
                     conn.Open();
 
                     // Elimina eventuali precedenti
-                    using (var deleteCmd = new OleDbCommand(_DeleteQuery, conn))
+                    using (var deleteCmd = new OleDbCommand(deleteQuery, conn))
                     {
                         deleteCmd.Parameters.AddWithValue("?", codiceDestinazione);
                         deleteCmd.ExecuteNonQuery();
                     }
 
-                    // Duplica I nuovi raccordi
-                    using (var copyCmd = new OleDbCommand(_CopyQuery, conn))
+                    // Duplica le voci dello schema
+                    using (var copyCmd = new OleDbCommand(copyQuery, conn))
                     {
                         copyCmd.Parameters.AddWithValue("?", codiceDestinazione); // CodiceAz nuovo
                         copyCmd.Parameters.AddWithValue("?", codiceOrigine);       // CodiceAz origine
@@ -98,7 +98,7 @@ namespace RiclassificazioneBilancio.Form
                 {
                     if (cmbAziendaOrigine.EditValue?.ToString() != cmbAziendaDestinazione.EditValue?.ToString())
                     {
-                        DuplicaRaccordi(cmbAziendaOrigine.EditValue?.ToString(), cmbAziendaDestinazione.EditValue?.ToString());
+                        DuplicaSchema(cmbAziendaOrigine.EditValue?.ToString(), cmbAziendaDestinazione.EditValue?.ToString());
                     }
                     else
                     {
