@@ -10,9 +10,6 @@ namespace RiclassificazioneBilancio.Form
 
     public partial class FrmStart : DevExpress.XtraEditors.XtraForm
     {
-        private double ValoreOP = 0;
-        private string CartellaDtb;
-
         public FrmStart()
         {
             InitializeComponent();
@@ -148,7 +145,6 @@ namespace RiclassificazioneBilancio.Form
             // Eseguo un doppio controllo, nel caso fosse indicato
             // un database nel form e il database non ci fosse più
             Timer1.Enabled = true;
-            ValoreOP = 1;
         }
 
     }

@@ -125,33 +125,27 @@ namespace RiclassificazioneBilancio.Form
                     string querySQLGetBilanciEsterni = "SELECT * FROM BilancioImport" +
                                                         " WHERE CodiceAZ=?" +
                                                         " AND Mese=" + mese +
-                                                        " AND Anno=" + anno + "";
+                                                        " AND Anno=" + anno;
 
                     using (OleDbDataAdapter dataAdapterGetBilanciEsterni = new OleDbDataAdapter(querySQLGetBilanciEsterni, connBilanciEsterni))
                     {
                         dataAdapterGetBilanciEsterni.SelectCommand.Parameters.AddWithValue("CodiceAZ", Convert.ToString(cmbAzienda.EditValue));
 
                         // Riempire la griglia
-
-
-
-
-                        string strCaption = "";
                         dataAdapterGetBilanciEsterni.Fill(dataSetBilancioImport, "BilancioImport");
-                        strCaption = "Bilancio esterno: " + cmbAzienda.Text + " - " + cmbAnnoMese.EditValue;
-                        gridViewBilancioImport.ViewCaption = strCaption;
+                        gridViewBilancioImport.ViewCaption = "Bilancio esterno: " + cmbAzienda.Text + " - " + cmbAnnoMese.EditValue;
                     }
                     connBilanciEsterni.Close();
                 }
             }
-                catch (Exception ex)
-                {
-                    MessageBox.Show("Errore durante il caricamento dei dati: " + ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Errore durante il caricamento dei dati: " + ex.Message, "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
         }
 
-                private void cmbAnnoMese_SelectedIndexChanged(object sender, EventArgs e)
+        private void cmbAnnoMese_SelectedIndexChanged(object sender, EventArgs e)
         {
             RiempiGriglia();
         }
@@ -160,11 +154,11 @@ namespace RiclassificazioneBilancio.Form
         {
             SvuotaCampi();
         }
-                #endregion
+        #endregion
 
         #region Metodi
 
-                private void SvuotaCampi()
+        private void SvuotaCampi()
         {
             txtContoPDC.Text = string.Empty;
             txtDescrizionePDC.Text = string.Empty;
@@ -197,8 +191,8 @@ namespace RiclassificazioneBilancio.Form
                 string meseAnno = Convert.ToString(cmbAnnoMese.EditValue);
                 int mese = Convert.ToInt32(meseAnno.Substring(0, 2));
                 int anno = Convert.ToInt32(meseAnno.Substring(3, 4));
-                string contoPDC = txtContoPDC.Text.ToString();
-                string descrizionePDC = txtDescrizionePDC.Text.ToString();
+                string contoPDC = txtContoPDC.Text;
+                string descrizionePDC = txtDescrizionePDC.Text;
                 double importoD = Convert.ToDouble(txtDare.Text);
                 double importoA = Convert.ToDouble(txtAvere.Text);
 
@@ -210,7 +204,7 @@ namespace RiclassificazioneBilancio.Form
                     MessageBox.Show("Entrambi i campi Conto e descrizione devono essere compilati.", "Controllo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
-                             
+
                 // Cerca una riga esistente nel dataset
                 DataRow rigaBilancio;
                 DataRow[] righeQuery = dataSetBilancioImport.Tables["BilancioImport"].Select($"CodiceAZ='{CodiceAZ}' AND Mese={mese} AND Anno={anno} AND ContoPDC='{contoPDC}'");
@@ -247,15 +241,15 @@ namespace RiclassificazioneBilancio.Form
                 OleDbDataAdapter dataAdapterupdate = new OleDbDataAdapter(querySQLupdate, strSQLconnessioneDB);
                 OleDbCommandBuilder commandBuilderupdate = new OleDbCommandBuilder(dataAdapterupdate);
                 dataAdapterupdate.Update(dataTableupdate);
-             }
+            }
 
             catch (Exception ex)
             {
                 dataSetBilancioImport.Tables["BilancioImport"].RejectChanges();
                 MessageBox.Show("Errore durante il salvataggio: " + ex.Message, "SalvaConto", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-        
-            }
+
+        }
 
         #endregion
 
@@ -271,7 +265,7 @@ namespace RiclassificazioneBilancio.Form
             SalvaConto();
         }
 
-               private void gridViewBilancioImport_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        private void gridViewBilancioImport_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             // Ottieni la riga focalizzata nella griglia
             DataRow rigaFocusata = gridViewBilancioImport.GetDataRow(e.FocusedRowHandle);
@@ -313,7 +307,7 @@ namespace RiclassificazioneBilancio.Form
                 string meseAnno = Convert.ToString(cmbAnnoMese.EditValue);
                 int mese = Convert.ToInt32(meseAnno.Substring(0, 2));
                 int anno = Convert.ToInt32(meseAnno.Substring(3, 4));
-                string contoPDC = txtContoPDC.Text.ToString();
+                string contoPDC = txtContoPDC.Text;
 
                 // Verifica che il conto sia stato inserito
                 if (string.IsNullOrWhiteSpace(contoPDC))
@@ -357,7 +351,7 @@ namespace RiclassificazioneBilancio.Form
                         return;
                     }
                 }
-                
+
 
             }
             catch (Exception ex)
@@ -433,7 +427,7 @@ namespace RiclassificazioneBilancio.Form
                 return;
             }
 
-                if (form.ShowDialog() == DialogResult.OK)
+            if (form.ShowDialog() == DialogResult.OK)
             {
                 // Aggiorna la combobox con il nuovo mese/anno
                 string mese = form.udMese.Value.ToString("00");
@@ -461,7 +455,7 @@ namespace RiclassificazioneBilancio.Form
         }
 
 
-                #endregion
+        #endregion
 
     }
 }

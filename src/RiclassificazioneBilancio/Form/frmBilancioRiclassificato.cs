@@ -173,7 +173,7 @@ namespace RiclassificazioneBilancio.Form
                                             string contoPDC = reader_RRicFisc["ContoPDC"].ToString();
 
                                             // Carico i dati original per conto
-                                            string query_ContiPDC = "SELECT CodiceAZ, Mese, Anno, ContoPDC, DescrizionePDC, ImportoD, ImportoA FROM BilancioImport WHERE CodiceAZ=? AND Mese=" + mese.ToString() + " AND Anno=" + anno.ToString() + " AND ContoPDC=? ORDER BY ContoPDC";
+                                            string query_ContiPDC = "SELECT CodiceAZ, Mese, Anno, ContoPDC, DescrizionePDC, ImportoD, ImportoA FROM BilancioImport WHERE CodiceAZ=? AND Mese=" + mese + " AND Anno=" + anno + " AND ContoPDC=? ORDER BY ContoPDC";
 
                                             using (OleDbCommand queryCommand_ContoPDC = new OleDbCommand(query_ContiPDC, connection))
                                             {

@@ -92,7 +92,7 @@ namespace RiclassificazioneBilancio.Form
                 return;
             }
 
-            if (string.IsNullOrWhiteSpace(txtDescrizioneSC.Text?.ToString()))
+            if (string.IsNullOrWhiteSpace(txtDescrizioneSC.Text))
             {
                 MessageBox.Show("Indicare una voce schema.",
                                 "Controllo",
@@ -113,7 +113,7 @@ namespace RiclassificazioneBilancio.Form
                 txtCodiceSC.Focus();
                 return;
             }
-            string descSC = txtDescrizioneSC.Text.ToString();
+            string descSC = txtDescrizioneSC.Text;
 
             DataRow row;
             DataRow[] foundRows = dataSetSchemaRiclassificato.Tables["SchemaRiclassificato"].Select($"CodiceAZ='{codiceAZ}' AND CodiceSC={codiceSC}");
@@ -168,7 +168,7 @@ namespace RiclassificazioneBilancio.Form
             string nomeConnessioneDB = ConnessioneBase.nomeConnessioneDB;
             string codiceAZ = cmbAzienda.EditValue.ToString();
             bool codiceValido = int.TryParse(Convert.ToString(txtCodiceSC.EditValue), out int codiceSC);
-            string descSC = txtDescrizioneSC.Text.ToString();
+            string descSC = txtDescrizioneSC.Text;
 
             if (string.IsNullOrWhiteSpace(descSC) || !codiceValido)
             {
@@ -258,7 +258,7 @@ namespace RiclassificazioneBilancio.Form
         {
             string nomeConnessioneDB = ConnessioneBase.nomeConnessioneDB;
 
-            string query = $"DELETE FROM RaccordoConti WHERE CodiceAZ = ? AND CodiceSC = ?";
+            string query = "DELETE FROM RaccordoConti WHERE CodiceAZ = ? AND CodiceSC = ?";
 
             try
             {
@@ -269,7 +269,7 @@ namespace RiclassificazioneBilancio.Form
                     cmd.Parameters.AddWithValue("?", codiceSC);
 
                     conn.Open();
-                    int rowsAffected = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                 }
             }
             catch (Exception ex)

@@ -27,8 +27,7 @@ namespace RiclassificazioneBilancio.Moduli
                 using (OleDbConnection conn = new OleDbConnection(connessione))
                 {
                     conn.Open();
-                    string query = "SELECT * FROM _RELEASE";
-                    OleDbCommand cmd = new OleDbCommand(query, conn);
+                    OleDbCommand cmd = new OleDbCommand("SELECT * FROM _RELEASE", conn);
                     using (OleDbDataReader dr = cmd.ExecuteReader())
                     {
                         if (dr.Read())
@@ -89,7 +88,5 @@ namespace RiclassificazioneBilancio.Moduli
                 return false;
             }
         }
-
-        private static string Fase = "";
     }
 }
