@@ -119,6 +119,8 @@ namespace RiclassificazioneBilancioTests
                 archivio.Funzionante(true);
                 Utente.Clic(form, "barButtonItemAnnulla");
                 Assert.Equal("", Utente.Leggi(form, "txtContoPDC"));
+                Utente.Clic(form, "barButtonItemStampa");
+                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "GridPrintPreview");
 
                 string xlsx = Path.Combine(archivio.Cartella, "bilancio.xlsx");
                 using (new Dialoghi(xlsx))
