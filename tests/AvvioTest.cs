@@ -116,11 +116,11 @@ namespace RiclassificazioneBilancioTests
             using (var archivio = new Archivio())
             {
                 Assert.True(BasConversioni.Conversioni());
-                Assert.Equal("2;2;0", archivio.Testo("SELECT Major, Minor, Revision FROM _RELEASE"));
+                Assert.Equal("2;2;1", archivio.Testo("SELECT Major, Minor, Revision FROM _RELEASE"));
 
                 archivio.Esegui("UPDATE _RELEASE SET Major = 1, Minor = 9, Revision = 5");
                 Assert.True(BasConversioni.Conversioni());
-                Assert.Equal("2;2;0", archivio.Testo("SELECT Major, Minor, Revision FROM _RELEASE"));
+                Assert.Equal("2;2;1", archivio.Testo("SELECT Major, Minor, Revision FROM _RELEASE"));
             }
         }
 

@@ -76,6 +76,25 @@ namespace RiclassificazioneBilancioTests
                     Assert.Equal("Nel file sono presenti 3 colonne invece che le 4 richieste. File non conforme.", dialoghi.Messaggi[1]);
                 }
                 Assert.Empty(archivio.Righe("SELECT * FROM BilancioImport WHERE ContoPDC = '500'"));
+
+                // L'archivio rifiuta la terza riga: non resta nessuna riga del periodo, e l'import si può ripetere
+                string righe = Path.Combine(archivio.Cartella, "righe.csv");
+                File.WriteAllText(righe, "Conto;Descrizione;Dare;Avere\n600;CASSA;1;0\n601;BANCA;2;0\n602;CLIENTI;3;0\n");
+                archivio.Esegui("CREATE TRIGGER guasto BEFORE INSERT ON BilancioImport WHEN NEW.ContoPDC = '602' BEGIN SELECT RAISE(ABORT, 'disco pieno'); END");
+                Maschera.Campo<NumericUpDown>(form, "udMese").Value = 5;
+                using (var dialoghi = new Dialoghi(righe, DialogResult.Yes))
+                {
+                    Utente.Clic(form, "cmdImporta");
+                    Assert.StartsWith("Errore durante l'importazione", dialoghi.Messaggi.Last());
+                }
+                Assert.Empty(archivio.Righe("SELECT * FROM BilancioImport WHERE Mese = 5"));
+                archivio.Esegui("DROP TRIGGER guasto");
+                using (var dialoghi = new Dialoghi(righe, DialogResult.Yes))
+                {
+                    Utente.Clic(form, "cmdImporta");
+                    Assert.Equal("Importazione terminata.", dialoghi.Messaggi.Last());
+                }
+                Assert.Equal("600;1|601;2|602;3", archivio.Testo("SELECT ContoPDC, ImportoD FROM BilancioImport WHERE Mese = 5 ORDER BY 1"));
             }
         }
 
@@ -106,6 +125,10 @@ namespace RiclassificazioneBilancioTests
 
                 Utente.Clic(form, "barButtonItemElimina");
                 Assert.Empty(archivio.Righe("SELECT * FROM BilancioImport WHERE ContoPDC = '400'"));
+                // Un conto che il bilancio non ha non viene dato per eliminato
+                Utente.Scrivi(form, "txtContoPDC", "999");
+                Utente.Clic(form, "barButtonItemElimina");
+                Assert.Equal("Conto non presente nel bilancio.", dialoghi.Messaggi.Last());
 
                 // Se l'archivio rifiuta le scritture, il salvataggio e l'eliminazione falliti non restano in sospeso
                 archivio.Funzionante(false);
@@ -133,13 +156,16 @@ namespace RiclassificazioneBilancioTests
                     Assert.Equal(5, foglio.LastRowUsed().RowNumber());
                 }
 
+                Form nuovoPeriodo = null;
                 using (new Dialoghi((System.Action<Form>)(f =>
                 {
+                    nuovoPeriodo = f;
                     Maschera.Campo<NumericUpDown>(f, "udMese").Value = 5;
                     Maschera.Campo<NumericUpDown>(f, "udAnno").Value = 2025;
                     Utente.Clic(f, "cmdOK");
                 })))
                     Utente.Clic(form, "cmdNewAnnoMese");
+                Assert.True(nuovoPeriodo.IsDisposed);
                 Assert.Equal("05/2025", Maschera.Campo<DevExpress.XtraEditors.ImageComboBoxEdit>(form, "cmbAnnoMese").EditValue);
                 Assert.Empty(conti.Rows);
             }

@@ -1,6 +1,7 @@
 // Stands in for the Access (Jet/ACE) database engine behind System.Data.OleDb (Mono's own OleDb throws
 // NotImplementedException): the connection hands on to SQLite (Mono.Data.Sqlite) on the file that
-// "Data Source=" names. Provider, password and the other keys are of no use to SQLite and are ignored.
+// "Data Source=" names, and so does its transaction. Provider, password and the other keys are of no use to
+// SQLite and are ignored.
 using System.Data.Common;
 using System.IO;
 using Mono.Data.Sqlite;
@@ -67,7 +68,32 @@ namespace System.Data.OleDb
         }
 
         protected override DbCommand CreateDbCommand() => new OleDbCommand(null, this);
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => throw new NotSupportedException();
+        public new OleDbTransaction BeginTransaction() => new OleDbTransaction(this, inner.BeginTransaction());
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => BeginTransaction();
         public override void ChangeDatabase(string databaseName) => throw new NotSupportedException();
+    }
+
+    /// <summary>SQLite's transaction on the connection: what is not committed is rolled back at Dispose.</summary>
+    public sealed class OleDbTransaction : DbTransaction
+    {
+        private readonly OleDbConnection connection;
+        private readonly SqliteTransaction inner;
+
+        internal OleDbTransaction(OleDbConnection connection, SqliteTransaction inner)
+        {
+            this.connection = connection;
+            this.inner = inner;
+        }
+
+        protected override DbConnection DbConnection => connection;
+        public override IsolationLevel IsolationLevel => inner.IsolationLevel;
+        public override void Commit() => inner.Commit();
+        public override void Rollback() => inner.Rollback();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) inner.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }

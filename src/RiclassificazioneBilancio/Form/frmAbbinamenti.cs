@@ -128,7 +128,7 @@ namespace RiclassificazioneBilancio.Form
                 FROM BilancioImport
                 WHERE CodiceAZ = ?";
 
-                OleDbCommand cmd = new OleDbCommand(sql, conn);
+                using OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("?", codiceAz);
 
                 using (OleDbDataReader reader = cmd.ExecuteReader())

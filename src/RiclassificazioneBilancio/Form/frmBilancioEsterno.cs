@@ -332,6 +332,11 @@ namespace RiclassificazioneBilancio.Form
                             rigaBilancio = righeQuery[0];
                             rigaBilancio.Delete();
                         }
+                        else
+                        {
+                            MessageBox.Show("Conto non presente nel bilancio.", "Controllo", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
 
                         // Aggiorna il database
                         DataTable dataTableupdate = dataSetBilancioImport.Tables["BilancioImport"];
@@ -418,7 +423,7 @@ namespace RiclassificazioneBilancio.Form
 
         private void cmdNewAnnoMese_Click(object sender, EventArgs e)
         {
-            frmBilancioEsternoNewAnnoMese form = new frmBilancioEsternoNewAnnoMese();
+            using frmBilancioEsternoNewAnnoMese form = new frmBilancioEsternoNewAnnoMese();
             // Controlla se i campi necessari sono stati selezionati
             if (string.IsNullOrEmpty(cmbAzienda.EditValue?.ToString()))
             {

@@ -188,6 +188,9 @@ namespace RiclassificazioneBilancio.Form
                         }
                     }
 
+                    // Tutte le righe in una transazione: se una riga fallisce, in archivio non resta un import parziale
+                    using OleDbTransaction transazione = conn.BeginTransaction();
+
                     for (Int32 i = 0; i < intNumRowsCsv; i++)
                     {
                         // Svuoto i campi di destinazione
@@ -272,6 +275,7 @@ namespace RiclassificazioneBilancio.Form
 
                         string sqlBilancioImport = "SELECT * FROM BilancioImport";
                         OleDbDataAdapter ImportDataAdapter = new OleDbDataAdapter(sqlBilancioImport, conn);
+                        ImportDataAdapter.SelectCommand.Transaction = transazione;
 
                         // Permette le operazioni automatiche di adeguamento del DB
                         OleDbCommandBuilder CommandBuilder = new OleDbCommandBuilder(ImportDataAdapter);
@@ -282,6 +286,7 @@ namespace RiclassificazioneBilancio.Form
                         primariga = false;
                     }
 
+                    transazione.Commit();
                     conn.Close();
                     MessageBox.Show("Importazione terminata.", "Importazione", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     Cursor.Current = Cursors.Default;
@@ -289,6 +294,8 @@ namespace RiclassificazioneBilancio.Form
             }
             catch (Exception exc)
             {
+                // Le righe della transazione annullata non sono in archivio: non restano nemmeno in memoria
+                dataSetBilancioImport.Tables["BilancioImport"].Clear();
                 MessageBox.Show($"Errore durante l'importazione:\n{exc.Message}", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

@@ -74,7 +74,7 @@ namespace RiclassificazioneBilancio.Moduli
                     }
                     row["Major"] = version.Major.ToString("000");
                     row["Minor"] = version.Minor.ToString("000");
-                    row["Revision"] = version.Revision.ToString("000");
+                    row["Revision"] = version.Build.ToString("000");
 
                     adapter.Update(dt);
                 }
